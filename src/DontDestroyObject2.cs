@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class DontDestroyObject2 : MonoBehaviour
+{
+    private static DontDestroyObject2 instance;
+
+    private void Awake()
+    {
+        // シーンに存在する DonDestroyOnLoad オブジェクトを取得
+        if (instance == null)
+        {
+            instance = this;
+            DontDestroyOnLoad(gameObject);
+        }
+        else
+        {
+            Destroy(gameObject); // 他のシーンからのオブジェクトを破棄
+        }
+    }
+}

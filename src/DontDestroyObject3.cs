@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class DontDestroyObject3 : MonoBehaviour
+{
+    private static DontDestroyObject3 instance;
+
+    private void Awake()
+    {
+        // シーンに存在する DonDestroyOnLoad オブジェクトを取得
+        if (instance == null)
+        {
+            instance = this;
+            DontDestroyOnLoad(gameObject);
+        }
+        else
+        {
+            Destroy(gameObject); // 他のシーンからのオブジェクトを破棄
+        }
+    }
+}

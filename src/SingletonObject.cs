@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class SingletonObject : MonoBehaviour
+{
+    private static SingletonObject instance;
+
+    public static SingletonObject Instance
+    {
+        get
+        {
+            if (instance == null)
+            {
+                instance = FindObjectOfType<SingletonObject>();
+                if (instance == null)
+                {
+                    GameObject obj = new GameObject("SingletonObject");
+                    instance = obj.AddComponent<SingletonObject>();
+                }
+                // Only this getter marks the object DontDestroyOnLoad; Awake does not.
+                DontDestroyOnLoad(instance.gameObject);
+            }
+
+            return instance;
+        }
+    }
+
+    private void Awake()
+    {
+        // A copy that isn't the registered instance removes itself, so the first to register wins.
+        if (instance != null && instance != this)
+        {
+            Destroy(gameObject);
+        }
+        else
+        {
+            instance = this;
+        }
+    }
+}
