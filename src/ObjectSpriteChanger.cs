@@ -30,3 +30,10 @@ public class ObjectSpriteChanger : MonoBehaviour
         }
     }
 }
+
+[System.Serializable]
+public class SpriteMapping
+{
+    public GameObject targetObject;
+    public Sprite sprite;
+}
