@@ -1,8 +1,9 @@
-// The tests' host, as the example hosts the scripts: a fresh player with a camera at (0, 0, -10)
-// that shows 60 pixels a unit, objects whose fields are set before they wake, frames and clicks.
+// The tests' host, as the example hosts the scripts: a fresh player with a camera at (0, 0, -10),
+// 60 pixels a unit and kept across scene loads, objects whose fields are set before they wake, frames and clicks.
 using System;
 using System.IO;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -13,7 +14,9 @@ public abstract class Host
     {
         Player.Reset();
         PlayerPrefs.path = Path.GetTempFileName();
-        Make<Camera>(name: "Camera").transform.position = new Vector3(0f, 0f, -10f);
+        var camera = Make<Camera>(name: "Camera").gameObject;
+        camera.transform.position = new Vector3(0f, 0f, -10f);
+        UnityEngine.Object.DontDestroyOnLoad(camera);
     }
 
     protected static T Make<T>(Action<T> setup = null, string name = "Object") where T : Component, new()
@@ -42,6 +45,12 @@ public abstract class Host
         {
             Player.RunFrame(deltaTime);
         }
+    }
+
+    protected static void Load(string sceneName, int frames = 2)
+    {
+        SceneManager.LoadScene(sceneName);
+        Frames(frames);
     }
 
     protected static void MouseAt(float x, float y) => Input.mousePosition = new Vector3(400f + x * 60f, 300f + y * 60f, 0f);

@@ -1,6 +1,7 @@
 // Section A of the jobs: objects, singletons and scenes.
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using Xunit;
 
 public class ObjectsAndScenesTests : Host
@@ -59,9 +60,166 @@ public class ObjectsAndScenesTests : Host
     {
         Player.scenes.Add((typeof(T).Name, () => Make<T>()));
         var first = Make<T>();
-        SceneManager.LoadScene(typeof(T).Name);
-        Frames(2);
+        Load(typeof(T).Name);
         Assert.True(first != null);
         Assert.Single(Object.FindObjectsOfType<T>());
+    }
+
+    [Fact]
+    public void A5_InstanceIsFoundOrMadeAndSurvivesLoads()
+    {
+        Player.scenes.Add(("Next", () => Make<SingletonObject>()));
+        var placed = Make<MySliderManager>();
+        var made = SingletonObject.Instance;
+        Assert.Same(placed, MySliderManager.Instance);
+        Load("Next");
+        Assert.True(placed != null && made != null);
+        Assert.Same(made, SingletonObject.Instance);
+        Assert.Single(Object.FindObjectsOfType<SingletonObject>());
+    }
+
+    [Fact]
+    public void A6_SliderValueIsRestoredInNextScene()
+    {
+        Slider next = null;
+        Player.scenes.Add(("Next", () => next = ManagedSlider()));
+        var first = ManagedSlider();
+        Frames();
+        first.value = 0.7f;
+        Load("Next");
+        Assert.Equal(0.7f, next.value);
+    }
+
+    private static Slider ManagedSlider()
+    {
+        var slider = Make<Slider>();
+        slider.onValueChanged.AddListener(slider.gameObject.AddComponent<MySliderController>().OnSliderValueChanged);
+        return slider;
+    }
+
+    [Fact]
+    public void A7_StatesAreKeptByNameAndLaterCopyRemovesItself()
+    {
+        var manager = Make<ObjectManager>(c => c.objectsToTrack.Add(Thing(name: "Door")));
+        var copy = Make<ObjectManager>();
+        Frames();
+        Assert.True(manager.GetObjectActiveState("Door"));
+        Assert.False(manager.GetObjectActiveState("Window"));
+        manager.SetObjectActiveState("Door", false);
+        Assert.False(ObjectManager.Instance.GetObjectActiveState("Door"));
+        Assert.True(copy == null);
+    }
+
+    [Fact]
+    public void A8_NamedObjectIsKeptUntilAClickMovesItBack()
+    {
+        Player.scenes.Add(("Next", () => Make<DontDestroyOnLoadObjectController>()));
+        var kept = Thing(name: "DontDestroyOnLoad");
+        kept.transform.position = new Vector3(3f, 3f, 0f);
+        Make<DontDestroyOnLoadObjectController>();
+        Frames();
+        Load("Next");
+        Assert.True(kept != null);
+        Click();
+        Assert.Equal(Vector3.zero, kept.transform.position);
+        SceneManager.LoadScene("Next");
+        Assert.Contains("Error: ", Logged(() => Frames(2)));
+        Assert.True(kept == null);
+    }
+
+    [Fact]
+    public void A9_ClicksAndAnimationEventLoadTheNamedScene()
+    {
+        Player.scenes.Add(("One", () => Clickable<SceneChangeOnClick>(c => c.sceneName = "Two")));
+        Player.scenes.Add(("Two", () => Clickable<SceneSwitcher>(c => c.nextSceneName = "Three")));
+        Player.scenes.Add(("Three", () => { }));
+        Make<AnimationSceneTransition>(c => c.nextSceneName = "One").TransitionToNextScene();
+        Frames(2);
+        Assert.Equal("One", SceneManager.GetActiveScene().name);
+        Click();
+        Assert.Equal("Two", SceneManager.GetActiveScene().name);
+        Click();
+        Assert.Equal("Three", SceneManager.GetActiveScene().name);
+    }
+
+    [Fact]
+    public void A10_ClickReloadsActiveSceneByBuildIndex()
+    {
+        int loads = 0;
+        Player.scenes.Add(("Title", () => { }));
+        Player.scenes.Add(("Game", () => { loads++; Clickable<RestartGame>(); }));
+        Load("Game");
+        Click();
+        Assert.Equal(2, loads);
+        Assert.Equal("Game", SceneManager.GetActiveScene().name);
+    }
+
+    [Fact]
+    public void A11_FlagShowsFirstTargetInNextSceneAndIsCleared()
+    {
+        GameObject first = null, second = null;
+        Player.scenes.Add(("Other", () =>
+        {
+            Make<OtherScene>(c => c.targetObject = first = Thing(false));
+            Make<OtherScene>(c => c.targetObject = second = Thing(false));
+        }));
+        Make<AnimationScene>().OnParameterATrigger();
+        Load("Other");
+        Assert.True(first.activeSelf);
+        Assert.False(second.activeSelf);
+        Assert.False(ParameterManager.parameterA);
+    }
+
+    [Fact]
+    public void A12_NamedSceneShowsTargetAndOtherSceneHidesIt()
+    {
+        Player.scenes.Add(("Heart", () => { }));
+        Player.scenes.Add(("Other", () => { }));
+        var target = Thing(false);
+        Object.DontDestroyOnLoad(target);
+        Make<HeartObjectActivator>(c => { c.targetSceneName = "Heart"; c.targetObject = target; });
+        Frames();
+        Load("Heart");
+        Assert.True(target.activeSelf);
+        Load("Other");
+        Assert.False(target.activeSelf);
+    }
+
+    [Fact]
+    public void A13_SharedStateFlipsAtMaximumAndIsRestored()
+    {
+        GameObject controlled = null;
+        Player.scenes.Add(("Room", () => controlled = Make<ObjectController>().gameObject));
+        Player.scenes.Add(("Hall", () => { }));
+        var manager = Make<ObjectStateManager>();
+        var slider = Make<Slider>();
+        Make<HeartSliderToggleController>(c => c.heartSlider = slider);
+        Frames();
+        slider.value = 1f;
+        Assert.True(manager.GetObjectActive());
+        Load("Room");
+        Assert.True(controlled.activeSelf);
+        controlled.GetComponent<ObjectController>().SetObjectActive(false);
+        Assert.False(manager.GetObjectActive());
+        Load("Hall");
+        Assert.True(manager.GetObjectActive());
+        Assert.Equal("Room", manager.GetCurrentSceneName());
+        manager.LoadSavedObjectState();
+        Frames(2);
+        Assert.Equal("Room", SceneManager.GetActiveScene().name);
+        manager.SetObjectActive(false);
+        manager.LoadSavedObjectState();
+        Assert.False(controlled.activeSelf);
+    }
+
+    [Fact]
+    public void A14_AnyClickQuits()
+    {
+        bool quit = false;
+        Application.quitting += () => quit = true;
+        Make<RestartApplication>();
+        Frames();
+        Click(3f, 3f);
+        Assert.True(quit);
     }
 }
