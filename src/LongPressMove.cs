@@ -30,9 +30,10 @@ public class LongPressMove : MonoBehaviour
     {
         if (isPressed && pressDuration < longPressDuration)
         {
-            isPressed = false;
             MoveBack();
         }
+        // A release ends the press either way; only a short one sends the object back.
+        isPressed = false;
     }
 
     void Update()
@@ -41,8 +42,8 @@ public class LongPressMove : MonoBehaviour
         {
             pressDuration += Time.deltaTime;
 
-            // Once the hold reaches longPressDuration, MoveRight runs every frame while isPressed
-            // stays true.
+            // Once the hold reaches longPressDuration, MoveRight runs every frame until the
+            // release.
             if (pressDuration >= longPressDuration)
             {
                 MoveRight();
