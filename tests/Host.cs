@@ -74,6 +74,13 @@ public abstract class Host
         Release();
     }
 
+    protected static void Near(float x, float y, float z, Vector3 actual)
+    {
+        Assert.Equal(x, actual.x, 4);
+        Assert.Equal(y, actual.y, 4);
+        Assert.Equal(z, actual.z, 4);
+    }
+
     protected static string Logged(Action action)
     {
         var output = Console.Out;
