@@ -24,9 +24,9 @@ public class ObjectSpriteChanger : MonoBehaviour
                 {
                     spriteRenderer.sprite = mapping.sprite;
                 }
-            }
 
-            Debug.Log("Sprite Changed: " + mapping.targetObject.name);
+                Debug.Log("Sprite Changed: " + mapping.targetObject.name);
+            }
         }
     }
 }

@@ -16,7 +16,7 @@ public class SingletonObject : MonoBehaviour
                     GameObject obj = new GameObject("SingletonObject");
                     instance = obj.AddComponent<SingletonObject>();
                 }
-                // Only this getter marks the object DontDestroyOnLoad; Awake does not.
+                // Awake already keeps the copy it registers across loads; marking it again here is harmless.
                 DontDestroyOnLoad(instance.gameObject);
             }
 
@@ -26,13 +26,14 @@ public class SingletonObject : MonoBehaviour
 
     private void Awake()
     {
-        // A copy that isn't the registered instance removes itself, so the first to register wins.
+        // A copy that isn't the registered instance removes itself, so the first to register wins and is kept across loads.
         if (instance != null && instance != this)
         {
             Destroy(gameObject);
         }
         else
         {
+            DontDestroyOnLoad(gameObject);
             instance = this;
         }
     }

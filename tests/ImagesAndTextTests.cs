@@ -49,6 +49,7 @@ public class ImagesAndTextTests : Host
         Make<ObjectSpriteChanger>(c => c.spriteMappings = new[]
         {
             new SpriteMapping { targetObject = shown.gameObject, sprite = sprite },
+            new SpriteMapping { sprite = sprite },
             new SpriteMapping { targetObject = hidden.gameObject, sprite = sprite },
         });
         Frames();

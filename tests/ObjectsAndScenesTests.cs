@@ -76,6 +76,12 @@ public class ObjectsAndScenesTests : Host
         Assert.True(placed != null && made != null);
         Assert.Same(made, SingletonObject.Instance);
         Assert.Single(Object.FindObjectsOfType<SingletonObject>());
+        Object.Destroy(made.gameObject);
+        Frames();
+        var second = Make<SingletonObject>();
+        Assert.Same(second, SingletonObject.Instance);
+        Load("Next");
+        Assert.Same(second, SingletonObject.Instance);
     }
 
     [Fact]
