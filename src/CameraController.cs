@@ -4,6 +4,7 @@ public class CameraController : MonoBehaviour
 {
     public float zoomSpeed = 1f;
     public float moveSpeed = 1f;
+    public float minOrthographicSize = 0.1f;
 
     private Vector3 originalPosition;
     private float originalOrthographicSize;
@@ -20,8 +21,8 @@ public class CameraController : MonoBehaviour
     {
         // ズーム処理
         float zoomDelta = Input.GetAxis("Mouse ScrollWheel") * zoomSpeed;
-        // Scrolling up shrinks orthographicSize, which zooms in.
-        Camera.main.orthographicSize -= zoomDelta;
+        // Scrolling up shrinks orthographicSize, which zooms in, down to minOrthographicSize.
+        Camera.main.orthographicSize = Mathf.Max(Camera.main.orthographicSize - zoomDelta, minOrthographicSize);
 
         // ドラッグ処理
         float dragX = Input.GetAxis("Horizontal") * moveSpeed;

@@ -13,6 +13,12 @@ public class HeartObjectActivator : MonoBehaviour
         UnityEngine.SceneManagement.SceneManager.sceneUnloaded += OnSceneUnloaded;
     }
 
+    private void OnDestroy()
+    {
+        UnityEngine.SceneManagement.SceneManager.sceneLoaded -= OnSceneLoaded;
+        UnityEngine.SceneManagement.SceneManager.sceneUnloaded -= OnSceneUnloaded;
+    }
+
     /// <summary>
     /// Every scene load, additive ones included, sets the state: the named scene turns the object
     /// on, and any other scene turns it off.

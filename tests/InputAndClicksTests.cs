@@ -33,6 +33,9 @@ public class InputAndClicksTests : Host
         Frames();
         Assert.Equal(5f, camera.orthographicSize);
         Near(0f, 0f, -10f, camera.transform.position);
+        Input.SetAxis("Mouse ScrollWheel", 10f);
+        Frames();
+        Assert.Equal(0.1f, camera.orthographicSize);
     }
 
     [Fact]

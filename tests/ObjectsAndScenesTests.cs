@@ -183,7 +183,8 @@ public class ObjectsAndScenesTests : Host
         Player.scenes.Add(("Other", () => { }));
         var target = Thing(false);
         Object.DontDestroyOnLoad(target);
-        Make<HeartObjectActivator>(c => { c.targetSceneName = "Heart"; c.targetObject = target; });
+        var activator = Make<HeartObjectActivator>(c => { c.targetSceneName = "Heart"; c.targetObject = target; });
+        Object.DontDestroyOnLoad(activator.gameObject);
         Frames();
         Load("Heart");
         Assert.True(target.activeSelf);

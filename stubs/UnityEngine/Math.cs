@@ -86,6 +86,7 @@ namespace UnityEngine
 
         public static float Sin(float f) => (float)Math.Sin(f);
         public static float Clamp01(float value) => Math.Clamp(value, 0f, 1f);
+        public static float Max(float a, float b) => Math.Max(a, b);
         public static int FloorToInt(float f) => (int)Math.Floor(f);
 
         // Equal within a millionth of the larger magnitude, or both next to zero.
