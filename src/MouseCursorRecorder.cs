@@ -4,11 +4,6 @@ public class MouseCursorRecorder : MonoBehaviour
 {
     public Texture2D cursorTexture;
 
-    private void Update()
-    {
-        Vector2 cursorPosition = Input.mousePosition;
-    }
-
     private void OnGUI()
     {
         GUI.DrawTexture(new Rect(
