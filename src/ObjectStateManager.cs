@@ -55,15 +55,14 @@ public class ObjectStateManager : MonoBehaviour
         }
         else
         {
-            Scene loadedScene = SceneManager.GetActiveScene();
-            GameObject[] gameObjects = loadedScene.GetRootGameObjects();
-            foreach (GameObject gameObject in gameObjects)
+            GameObject[] rootObjects = currentScene.GetRootGameObjects();
+            foreach (GameObject rootObject in rootObjects)
             {
-                ObjectController objectController = gameObject.GetComponent<ObjectController>();
+                ObjectController objectController = rootObject.GetComponent<ObjectController>();
                 if (objectController != null)
                 {
                     bool savedActiveState = GetObjectActive();
-                    gameObject.SetActive(savedActiveState);
+                    rootObject.SetActive(savedActiveState);
                 }
             }
         }
