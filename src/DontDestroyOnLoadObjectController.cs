@@ -28,7 +28,7 @@ public class DontDestroyOnLoadObjectController : MonoBehaviour
                 // Moving it into the active scene ends its persistence, so it unloads with that
                 // scene.
                 SceneManager.MoveGameObjectToScene(dontDestroyObject, SceneManager.GetActiveScene());
-                dontDestroyObject.transform.position = new Vector3(0f, 0f, 0f); // 任意の位置にリセットする場合
+                dontDestroyObject.transform.position = Vector3.zero; // 任意の位置にリセットする場合
             }
         }
     }
